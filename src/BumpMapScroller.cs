@@ -2,6 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class BumpMapScroller : MonoBehaviour {
+    public float scrollSpeed;
     public BumpMapScroller () {
         scrollSpeed = 0.05f;
     }

@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class CamSwitch : MonoBehaviour {
+    public Camera camera1, camera2;
+    public int startCamera;
     public CamSwitch () {
         startCamera = 1;
     }

@@ -2,6 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class DistanceLodCulling : MonoBehaviour {
+    public float distanceLOD;
     public DistanceLodCulling () {
         distanceLOD = 10f;
     }

@@ -2,6 +2,9 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class PositionToggle : MonoBehaviour {
+    public bool toggled;
+    public float offsetmap, offsetdrop;
+    public Transform orbitcampos;
     public PositionToggle() {
         toggled = true;
     }
