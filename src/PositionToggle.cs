@@ -33,7 +33,7 @@ public partial class PositionToggle : MonoBehaviour {
                 position.x = this.transform.position.x - offsetmap;
                 this.transform.position = position;
                 position = this.transform.position;
-                position.y = this.transform.position.y + offsetdrop;
+                position.y = this.transform.position.y - offsetdrop;
                 this.transform.position = position;
                 Vector3 orbitPosition = orbitcampos.position;
                 orbitPosition.x = orbitcampos.position.x - offsetmap;

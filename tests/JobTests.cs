@@ -67,7 +67,7 @@ public class JobTests {
         Assert.Equal(new Vector3(-100, 1, 0), toggle.transform.position);
         Assert.True(toggle.orbitcampos.position.x == -100 && !toggle.toggled);
         toggle.Update();
-        Assert.Equal(new Vector3(0, 2, 0), toggle.transform.position);
+        Assert.Equal(new Vector3(0, 0, 0), toggle.transform.position);
         Assert.True(toggle.orbitcampos.position.x == 0 && toggle.toggled);
     }
 
