@@ -8,8 +8,8 @@ public partial class BumpMapScroller : MonoBehaviour {
     }
     public virtual void Update () {
         float offset = Time.time * scrollSpeed;
-        this.GetComponent<Renderer>().material.SetTextureOffset("_MainTex", new Vector2 ((float)0, -offset));
-        this.GetComponent<Renderer>().material.SetTextureOffset("_BumpMap", new Vector2((float)0, -offset + 0.08f));
+        this.GetComponent<Renderer>().material.SetTextureOffset("_MainTex", new Vector2(0, -offset));
+        this.GetComponent<Renderer>().material.SetTextureOffset("_BumpMap", new Vector2(0, -offset + 0.08f));
     }
     public virtual void Main () {
     }
