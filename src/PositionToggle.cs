@@ -19,8 +19,6 @@ public partial class PositionToggle : MonoBehaviour {
                 toggled = !toggled;
                 Vector3 position = this.transform.position;
                 position.x = this.transform.position.x - offsetmap;
-                this.transform.position = position;
-                position = this.transform.position;
                 position.y = this.transform.position.y + offsetdrop;
                 this.transform.position = position;
                 Vector3 orbitPosition = orbitcampos.position;
@@ -31,8 +29,6 @@ public partial class PositionToggle : MonoBehaviour {
                 toggled = !toggled;
                 Vector3 position = this.transform.position;
                 position.x = this.transform.position.x - offsetmap;
-                this.transform.position = position;
-                position = this.transform.position;
                 position.y = this.transform.position.y - offsetdrop;
                 this.transform.position = position;
                 Vector3 orbitPosition = orbitcampos.position;
